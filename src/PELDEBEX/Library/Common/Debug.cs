@@ -130,6 +130,12 @@ namespace PELDEBEX.Library.Common
 			}
 		}
 
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public Debug()
+		{
+			initialize();
+		}
+
 		static Debug()
 		{
 		}
