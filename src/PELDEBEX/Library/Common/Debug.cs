@@ -31,6 +31,7 @@ namespace PELDEBEX.Library.Common
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void setStreamType(StreamType type)
 		{
+			FileStream previous = stream;
 			if (type != StreamType.Console)
 			{
 				stream = new FileStream(debugFile, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
@@ -42,6 +43,10 @@ namespace PELDEBEX.Library.Common
 			}
 			System.Diagnostics.Debug.Listeners.Clear();
 			System.Diagnostics.Debug.Listeners.Add(writer);
+			if (previous != null)
+			{
+				previous.Close();
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
