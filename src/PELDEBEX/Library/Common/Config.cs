@@ -3,7 +3,6 @@ using System.Collections.Specialized;
 using System.IO;
 using Library.Common.Properties;
 using Library.Encryption;
-using PELDEBEX.Library.Common;
 
 namespace PELDEBEX.Library.Common
 {
